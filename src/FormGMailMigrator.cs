@@ -434,7 +434,7 @@ namespace GmailMigrator {
 
             }
 
-            private void SaveRegKey(string data)
+            internal void SaveRegKey(string data)
             {
                 string productResult = registryPath;
                 RegistryKey regkey = Registry.CurrentUser.CreateSubKey(productResult);
