@@ -1,0 +1,123 @@
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace GmailMigrator.Tests
+{
+    using System;
+    using System.Linq;
+    using System.Reflection;
+    using System.Threading;
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// Runs the main window as Program.Main does, on a UI thread of its own, and lets a test
+    /// drive its controls and answer the message boxes it shows.
+    /// </summary>
+    sealed class App : IDisposable
+    {
+        private readonly Thread ui;
+
+        public App()
+        {
+            var created = new ManualResetEventSlim();
+            var shown = new ManualResetEventSlim();
+            ui = new Thread(() =>
+            {
+                Form = new FormGMailMigrator();
+                Form.Shown += (sender, e) => shown.Set();
+                created.Set();
+                Application.Run(Form);
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            created.Wait();
+            // On Load the code reports that the mail library's licence cannot be set.
+            LicenceMessage = AnswerMessageBox();
+            WaitFor(() => shown.IsSet);
+        }
+
+        public FormGMailMigrator Form { get; private set; }
+
+        public string LicenceMessage { get; }
+
+        public T Get<T>(string name) where T : Control
+        {
+            return (T)Form.Controls.Find(name, true).Single();
+        }
+
+        public string Text(string name)
+        {
+            return On(() => Get<Control>(name).Text);
+        }
+
+        public void Set(string name, string text)
+        {
+            On(() => Get<Control>(name).Text = text);
+        }
+
+        public T On<T>(Func<T> action)
+        {
+            return (T)Form.Invoke(action);
+        }
+
+        /// <summary>Clicks a button without waiting, as the click may open a modal box.</summary>
+        public void Click(Control button)
+        {
+            button.BeginInvoke((Action)(() => ((IButtonControl)button).PerformClick()));
+        }
+
+        public void Click(string name)
+        {
+            Click(Get<Control>(name));
+        }
+
+        /// <summary>Waits for a message box, answers it and returns its text.</summary>
+        public static string AnswerMessageBox(DialogResult answer = DialogResult.OK)
+        {
+            Form box = null;
+            WaitFor(() => (box = OpenForm(form => form.GetType().Name == "MessageBoxForm")) != null);
+            string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+            box.Invoke((Action)(() => box.DialogResult = answer));
+            WaitFor(() => OpenForm(form => form == box) == null);
+            return text;
+        }
+
+        public static Form OpenForm(Func<Form, bool> match)
+        {
+            try
+            {
+                return Application.OpenForms.Cast<Form>().FirstOrDefault(match);
+            }
+            catch (InvalidOperationException)
+            {
+                return null;
+            }
+        }
+
+        public bool WaitClosed()
+        {
+            return ui.Join(TimeSpan.FromSeconds(30));
+        }
+
+        public static void WaitFor(Func<bool> condition, int seconds = 60)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                if (DateTime.Now > end)
+                {
+                    throw new TimeoutException("The condition did not come true in " + seconds + " s.");
+                }
+                Thread.Sleep(100);
+            }
+        }
+
+        public void Dispose()
+        {
+            if (ui.IsAlive)
+            {
+                Form.BeginInvoke((Action)(() => Form.Close()));
+                ui.Join(TimeSpan.FromSeconds(30));
+            }
+        }
+    }
+}
