@@ -669,6 +669,7 @@ namespace GmailMigrator {
                     }
                     catch (Exception ex)
                     {
+                        errMessage = ex.Message;
                         if (btnConnect.InvokeRequired)
                         {
                             btnConnect.Invoke((MethodInvoker)delegate
@@ -685,6 +686,7 @@ namespace GmailMigrator {
                 }
                 catch (Exception ex)
                 {
+                    errMessage = ex.Message;
                     if (btnConnect.InvokeRequired)
                     {
                         btnConnect.Invoke((MethodInvoker)delegate
@@ -1162,15 +1164,15 @@ namespace GmailMigrator {
                                     {
                                         if (!string.IsNullOrEmpty(msguniqueid))
                                         {
+                                            successCount++;
                                             AddListRow(count1.ToString(), message.Subject, "Success");
                                             InsertMessageTable(ostFilePath, count1.ToString(), msguniqueid + "~~~" + message.Subject, replacePath(folderPath), "Success", hex_id, hexId);
-                                            successCount++;
                                         }
                                         else
                                         {
+                                            failCount++;
                                             AddListRow(count1.ToString(), message.Subject, "Failed");
                                             InsertMessageTable(ostFilePath, count1.ToString(), msguniqueid + "~~~" + message.Subject, replacePath(folderPath), "Failed", hex_id, hexId);
-                                            failCount++;
                                         }
 
 
@@ -1179,15 +1181,15 @@ namespace GmailMigrator {
                                     {
                                         if (!string.IsNullOrEmpty(msguniqueid))
                                         {
+                                            successCount++;
                                             AddListRow(count1.ToString(), message.MessageId, "Success");
                                             InsertMessageTable(ostFilePath, count1.ToString(), msguniqueid + "~~~" + message.Subject, replacePath(folderPath), "Success", hex_id, hexId);
-                                            successCount++;
                                         }
                                         else
                                         {
+                                            failCount++;
                                             AddListRow(count1.ToString(), message.MessageId, "Failed");
                                             InsertMessageTable(ostFilePath, count1.ToString(), msguniqueid + "~~~" + message.MessageId, replacePath(folderPath), "Failed", hex_id, hexId);
-                                            failCount++;
                                         }
                                     }
 
@@ -1195,9 +1197,9 @@ namespace GmailMigrator {
                                 }
                                 catch (Exception ex)
                                 {
+                                    failCount++;
                                     AddListRow(count1.ToString(), ex.Message, "Failed");
                                     InsertMessageTable(ostFilePath, count1.ToString(), ex.Message, replacePath(folderPath), "Failed", hex_id, hexId);
-                                    failCount++;
                                 }
 
                             }
