@@ -18,6 +18,10 @@ namespace GmailMigrator.Tests
 
         public App()
         {
+            // A new program starts without the certificate callback or the pooled database
+            // connections of an earlier one.
+            System.Net.ServicePointManager.ServerCertificateValidationCallback = null;
+            System.Data.SQLite.SQLiteConnection.ClearAllPools();
             var created = new ManualResetEventSlim();
             var shown = new ManualResetEventSlim();
             ui = new Thread(() =>
@@ -113,6 +117,11 @@ namespace GmailMigrator.Tests
 
         public void Dispose()
         {
+            // Dialogs a failed test left open go first.
+            for (Form dialog; (dialog = OpenForm(form => form != Form && form.Visible)) != null; Thread.Sleep(100))
+            {
+                dialog.BeginInvoke((Action)(() => dialog.DialogResult = DialogResult.Cancel));
+            }
             if (ui.IsAlive)
             {
                 Form.BeginInvoke((Action)(() => Form.Close()));

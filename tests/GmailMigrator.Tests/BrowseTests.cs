@@ -1,0 +1,27 @@
+namespace GmailMigrator.Tests
+{
+    using System;
+    using System.Diagnostics;
+    using System.IO;
+    using Xunit;
+
+    public class BrowseTests
+    {
+        private static readonly string SamplePst = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "sample.pst");
+
+        [Fact]
+        public void BrowseShowsAndKeepsTheChosenFile()
+        {
+            using (var app = new App())
+            {
+                app.Click("btnBrowse");
+                App.WaitFor(() => App.OpenForm(form => form.Text.StartsWith("Select OST files")) != null);
+                Process.Start("xdotool", "type --delay 20 \"" + SamplePst + "\"").WaitForExit();
+                Process.Start("xdotool", "key Return").WaitForExit();
+                App.WaitFor(() => app.Text("txtSourcePath") != "");
+                Assert.Equal(SamplePst, app.Text("txtSourcePath"));
+                Assert.Equal(SamplePst, app.Form.SourceOSTPath);
+            }
+        }
+    }
+}
