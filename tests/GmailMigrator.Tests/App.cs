@@ -45,12 +45,22 @@ namespace GmailMigrator.Tests
 
         public T Get<T>(string name) where T : Control
         {
-            return (T)Form.Controls.Find(name, true).Single();
+            return Find<T>(Form, name);
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
         }
 
         public string Text(string name)
         {
-            return On(() => Get<Control>(name).Text);
+            return TextOf(Get<Control>(name));
+        }
+
+        public static string TextOf(Control control)
+        {
+            return (string)control.Invoke((Func<string>)(() => control.Text));
         }
 
         public void Set(string name, string text)
