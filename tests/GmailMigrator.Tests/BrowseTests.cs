@@ -12,6 +12,9 @@ namespace GmailMigrator.Tests
         [Fact]
         public void BrowseShowsAndKeepsTheChosenFile()
         {
+            // Mono's dialog opens in the Desktop folder when the folder it remembers is gone, and
+            // then takes no typed path unless that folder exists.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             using (var app = new App())
             {
                 app.Click("btnBrowse");
