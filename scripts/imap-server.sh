@@ -31,6 +31,7 @@ userdb {
   args = uid=dovecot gid=dovecot home=$dir/home/%u
 }
 mail_location = maildir:~/Maildir
+mail_max_userip_connections = 100
 namespace inbox {
   inbox = yes
   separator = /

@@ -9,12 +9,14 @@ namespace GmailMigrator.Tests
     using System.Windows.Forms;
 
     /// <summary>
-    /// Runs the main window as Program.Main does, on a UI thread of its own, and lets a test
+    /// Runs the main window as Program.Main does, on a UI thread, and lets a test
     /// drive its controls and answer the message boxes it shows.
     /// </summary>
     sealed class App : IDisposable
     {
-        private readonly Thread ui;
+        private static readonly Control Starter = StartUiThread();
+        private readonly ManualResetEventSlim shown = new ManualResetEventSlim();
+        private readonly ManualResetEventSlim closed = new ManualResetEventSlim();
 
         public App()
         {
@@ -22,21 +24,44 @@ namespace GmailMigrator.Tests
             // connections of an earlier one.
             System.Net.ServicePointManager.ServerCertificateValidationCallback = null;
             System.Data.SQLite.SQLiteConnection.ClearAllPools();
-            var created = new ManualResetEventSlim();
-            var shown = new ManualResetEventSlim();
-            ui = new Thread(() =>
+            Starter.BeginInvoke((Action)(() =>
             {
                 Form = new FormGMailMigrator();
                 Form.Shown += (sender, e) => shown.Set();
-                created.Set();
-                Application.Run(Form);
-            });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            created.Wait();
+                Form.FormClosed += (sender, e) => closed.Set();
+                Form.Show();
+            }));
             // On Load the code reports that the mail library's licence cannot be set.
             LicenceMessage = AnswerMessageBox();
             WaitFor(() => shown.IsSet);
+        }
+
+        /// <summary>
+        /// One UI thread shows every window in turn and keeps its message loop running: off the
+        /// program's main thread Mono can lose the message that ends Application.Run(form).
+        /// </summary>
+        private static Control StartUiThread()
+        {
+            Control starter = null;
+            var ready = new ManualResetEventSlim();
+            var ui = new Thread(() =>
+            {
+                starter = new Control();
+                starter.CreateControl();
+                ready.Set();
+                Application.Run();
+            });
+            ui.IsBackground = true;
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            ready.Wait();
+            // The loop ends before the runner unloads the tests, which Mono could not do otherwise.
+            AppDomain.CurrentDomain.DomainUnload += (sender, e) =>
+            {
+                starter.Invoke((Action)Application.ExitThread);
+                ui.Join();
+            };
+            return starter;
         }
 
         public FormGMailMigrator Form { get; private set; }
@@ -73,9 +98,13 @@ namespace GmailMigrator.Tests
             return (T)Form.Invoke(action);
         }
 
-        /// <summary>Clicks a button without waiting, as the click may open a modal box.</summary>
+        /// <summary>
+        /// Clicks a button without waiting, as the click may open a modal box. A box that is
+        /// closing still keeps its window disabled for a moment, when a click does nothing.
+        /// </summary>
         public void Click(Control button)
         {
+            WaitFor(() => (bool)button.Invoke((Func<bool>)(() => button.CanSelect)));
             button.BeginInvoke((Action)(() => ((IButtonControl)button).PerformClick()));
         }
 
@@ -109,7 +138,7 @@ namespace GmailMigrator.Tests
 
         public bool WaitClosed()
         {
-            return ui.Join(TimeSpan.FromSeconds(30));
+            return closed.Wait(TimeSpan.FromSeconds(30));
         }
 
         public static void WaitFor(Func<bool> condition, int seconds = 60)
@@ -132,10 +161,11 @@ namespace GmailMigrator.Tests
             {
                 dialog.BeginInvoke((Action)(() => dialog.DialogResult = DialogResult.Cancel));
             }
-            if (ui.IsAlive)
+            // Mono refuses Close while a closing modal box still keeps the window disabled, so
+            // the window is disposed directly.
+            if (!closed.IsSet)
             {
-                Form.BeginInvoke((Action)(() => Form.Close()));
-                ui.Join(TimeSpan.FromSeconds(30));
+                Starter.Invoke((Action)Form.Dispose);
             }
         }
     }
