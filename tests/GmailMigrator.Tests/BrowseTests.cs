@@ -7,8 +7,6 @@ namespace GmailMigrator.Tests
 
     public class BrowseTests
     {
-        private static readonly string SamplePst = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "sample.pst");
-
         [Fact]
         public void BrowseShowsAndKeepsTheChosenFile()
         {
@@ -19,11 +17,11 @@ namespace GmailMigrator.Tests
             {
                 app.Click("btnBrowse");
                 App.WaitFor(() => App.OpenForm(form => form.Text.StartsWith("Select OST files")) != null);
-                Process.Start("xdotool", "type --delay 20 \"" + SamplePst + "\"").WaitForExit();
+                Process.Start("xdotool", "type --delay 20 \"" + UploadTests.SamplePst + "\"").WaitForExit();
                 Process.Start("xdotool", "key Return").WaitForExit();
                 App.WaitFor(() => app.Text("txtSourcePath") != "");
-                Assert.Equal(SamplePst, app.Text("txtSourcePath"));
-                Assert.Equal(SamplePst, app.Form.SourceOSTPath);
+                Assert.Equal(UploadTests.SamplePst, app.Text("txtSourcePath"));
+                Assert.Equal(UploadTests.SamplePst, app.Form.SourceOSTPath);
             }
         }
     }

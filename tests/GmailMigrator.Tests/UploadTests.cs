@@ -14,7 +14,7 @@ namespace GmailMigrator.Tests
     /// </summary>
     public class UploadTests : IDisposable
     {
-        private static readonly string SamplePst = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "sample.pst");
+        internal static readonly string SamplePst = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "sample.pst");
         private static readonly string LargePst = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "large.pst");
         private readonly string workFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         private readonly string startFolder = Environment.CurrentDirectory;
