@@ -76,7 +76,7 @@ namespace GmailMigrator {
                 //
                 InitializeComponent();
 
-                System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
+                System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
 
                 Run();
             }
@@ -616,7 +616,7 @@ namespace GmailMigrator {
                     }
                     else if (secure == "Explicit")
                     {
-                        imapClient.SecurityOptions = SecurityOptions.SSLImplicit;
+                        imapClient.SecurityOptions = SecurityOptions.SSLExplicit;
                     }
                     else
                     {
@@ -1333,8 +1333,9 @@ namespace GmailMigrator {
                     }
 
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
             }
 

@@ -24,6 +24,7 @@ namespace GmailMigrator.Tests
                 Assert.True(app.Get<TextBox>("txtServer").Enabled);
                 Assert.True(app.Get<ComboBox>("cmbAuthentication").Enabled);
                 Assert.Equal("SSL", app.Text("cmbAuthentication"));
+                Assert.False(System.Net.ServicePointManager.SecurityProtocol.HasFlag(System.Net.SecurityProtocolType.Ssl3));
             }
         }
     }

@@ -125,12 +125,14 @@ namespace GmailMigrator.Tests
             }
         }
 
-        [Fact]
-        public void SslOnTheStartTlsPortAsksAboutTheCertificateAndYesConnects()
+        [Theory]
+        [InlineData("SSL")]
+        [InlineData("Explicit")]
+        public void SslOrExplicitOnTheStartTlsPortAsksAboutTheCertificateAndYesConnects(string authentication)
         {
             using (var app = new App())
             {
-                Connect(app, SamplePst, authentication: "SSL");
+                Connect(app, SamplePst, authentication: authentication);
                 Assert.Equal("There is something wrong with SSL connection, continue?", App.AnswerMessageBox(DialogResult.Yes));
                 UploadStarts(app);
                 UploadEnds(app);
@@ -183,6 +185,19 @@ namespace GmailMigrator.Tests
                 Assert.Equal(new[] { "Success", "Success" }, Rows(app, 2));
                 Assert.Equal(15, Server.Subjects().Values.Sum(folder => folder.Length));
                 Assert.Equal(Enumerable.Repeat("Success", 7), RecordedStatus(SamplePst));
+            }
+        }
+
+        [Fact]
+        public void UploadOfAFileThatIsNoStoreReportsTheError()
+        {
+            string notAStore = Path.Combine(workFolder, "notes.pst");
+            File.WriteAllText(notAStore, "not a store");
+            using (var app = new App())
+            {
+                Connect(app, notAStore);
+                UploadStarts(app);
+                Assert.Equal("Error opening File", App.AnswerMessageBox());
             }
         }
 
