@@ -835,13 +835,17 @@ namespace GmailMigrator {
                 {
                     if (conn != null)
                     {
-                        System.Data.SQLite.SQLiteCommand cmd = conn.CreateCommand();
-                        cmd.CommandText = "select * from messageTable where hexid = @hexid;";
-                        cmd.Parameters.AddWithValue("@hexid", hex);
-                        SQLiteDataReader sdr = cmd.ExecuteReader();
-                        if (sdr.HasRows)
+                        using (System.Data.SQLite.SQLiteCommand cmd = conn.CreateCommand())
                         {
-                            exists = true;
+                            cmd.CommandText = "select * from messageTable where hexid = @hexid;";
+                            cmd.Parameters.AddWithValue("@hexid", hex);
+                            using (SQLiteDataReader sdr = cmd.ExecuteReader())
+                            {
+                                if (sdr.HasRows)
+                                {
+                                    exists = true;
+                                }
+                            }
                         }
                     }
                 }
@@ -859,25 +863,29 @@ namespace GmailMigrator {
                 {
                     if (conn != null)
                     {
-                        System.Data.SQLite.SQLiteCommand cmd = conn.CreateCommand();
-                        cmd.CommandText = "select * from messageTable where hexid = @hexid and uploadstatus = @status;";
-                        cmd.Parameters.AddWithValue("@hexid", hex);
-                        cmd.Parameters.AddWithValue("@status", "Failed");
-                        SQLiteDataReader sdr = cmd.ExecuteReader();
-                        if (!sdr.HasRows)
+                        using (System.Data.SQLite.SQLiteCommand cmd = conn.CreateCommand())
                         {
-                            if (record_exists(conn, hex))
+                            cmd.CommandText = "select * from messageTable where hexid = @hexid and uploadstatus = @status;";
+                            cmd.Parameters.AddWithValue("@hexid", hex);
+                            cmd.Parameters.AddWithValue("@status", "Failed");
+                            using (SQLiteDataReader sdr = cmd.ExecuteReader())
                             {
-                                uploaded = true;
+                                if (!sdr.HasRows)
+                                {
+                                    if (record_exists(conn, hex))
+                                    {
+                                        uploaded = true;
+                                    }
+                                    else
+                                    {
+                                        uploaded = false;
+                                    }
+                                }
+                                else
+                                {
+                                    uploaded = false;
+                                }
                             }
-                            else
-                            {
-                                uploaded = false;
-                            }
-                        }
-                        else
-                        {
-                            uploaded = false;
                         }
                     }
                 }
