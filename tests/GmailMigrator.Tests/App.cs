@@ -15,7 +15,6 @@ namespace GmailMigrator.Tests
     sealed class App : IDisposable
     {
         private static readonly Control Starter = StartUiThread();
-        private readonly ManualResetEventSlim shown = new ManualResetEventSlim();
         private readonly ManualResetEventSlim closed = new ManualResetEventSlim();
 
         public App()
@@ -24,6 +23,7 @@ namespace GmailMigrator.Tests
             // connections of an earlier one.
             System.Net.ServicePointManager.ServerCertificateValidationCallback = null;
             System.Data.SQLite.SQLiteConnection.ClearAllPools();
+            var shown = new ManualResetEventSlim();
             Starter.BeginInvoke((Action)(() =>
             {
                 Form = new FormGMailMigrator();
