@@ -16,7 +16,7 @@ namespace GmailMigrator {
                 InitializeComponent();
             }
 
-            private void ActivationForm_Load(object o, EventArgs ah)
+            private void ActivationForm_Load(object sender, EventArgs e)
             {
                 lblProduct.Text = pd.pd_title + " (v" + pd.pd_version + ")";
                 ShowLicenceState();
@@ -27,7 +27,7 @@ namespace GmailMigrator {
                 lblLicence.Text = lc.STATUS == "valid" ? "Activated" : "Trial";
             }
 
-            private void btnActivate_Click(object o, EventArgs ah)
+            private void btnActivate_Click(object sender, EventArgs e)
             {
                 FormGMailMigrator main = (FormGMailMigrator)Owner;
                 main.SaveRegKey(txtLicenceKey.Text.Trim());
@@ -42,7 +42,7 @@ namespace GmailMigrator {
                 ShowLicenceState();
             }
 
-            private void btnClose_Click(object o, EventArgs ah)
+            private void btnClose_Click(object sender, EventArgs e)
             {
                 Close();
             }

@@ -105,7 +105,7 @@ namespace GmailMigrator {
                 return false;
             }
 
-            private void FormGMailMigrator_Load(object o, EventArgs ah)
+            private void FormGMailMigrator_Load(object sender, EventArgs e)
             {
                 lblServer.Enabled = true;
                 txtServer.Enabled = true;
@@ -525,12 +525,12 @@ namespace GmailMigrator {
                 return retVal;
 
             }
-            private void btnLoginClose_Click(object o, EventArgs ah)
+            private void btnLoginClose_Click(object sender, EventArgs e)
             {
                 Close();
             }
 
-            private void btnClose_Click(object o, EventArgs ah)
+            private void btnClose_Click(object sender, EventArgs e)
             {
                 Close();
             }
@@ -1228,7 +1228,7 @@ namespace GmailMigrator {
             }
 
 
-            private void UploadWorker_DoWork(object o, DoWorkEventArgs ah)
+            private void UploadWorker_DoWork(object sender, DoWorkEventArgs e)
             {
 
                 ConnectMailServer();
@@ -1347,7 +1347,7 @@ namespace GmailMigrator {
                 }
             }
 
-            private void btnConnect_Click(object o, EventArgs ah)
+            private void btnConnect_Click(object sender, EventArgs e)
             {
                 success = false;
                 
@@ -1468,7 +1468,7 @@ namespace GmailMigrator {
 
                 return i.ToString("x");
             }
-            private void btnBrowse_Click(object o, EventArgs ah)
+            private void btnBrowse_Click(object sender, EventArgs e)
             {
                 OpenFileDialog ofd = new OpenFileDialog();
                 ofd.Filter = ".ost files (*.ost)|*.ost|.pst files (*.pst)|*.pst|All files (*.*)|*.*";
@@ -1481,17 +1481,17 @@ namespace GmailMigrator {
 
                 }
             }
-            private void btnAbort_Click(object o, EventArgs ah)
+            private void btnAbort_Click(object sender, EventArgs e)
             {
                 StopWorker = true;
             }
 
-            private void btnExit_Click(object o, EventArgs ah)
+            private void btnExit_Click(object sender, EventArgs e)
             {
                 Close();
             }
 
-            private void btnRegistration_Click(object o, EventArgs ah)
+            private void btnRegistration_Click(object sender, EventArgs e)
             {
                 this.Enabled = false;
                 ActivationForm activationForm = new ActivationForm();
@@ -1506,7 +1506,7 @@ namespace GmailMigrator {
                 });
                 activationForm.ShowDialog();
             }
-            private void btnSupport_Click(object o, EventArgs ah)
+            private void btnSupport_Click(object sender, EventArgs e)
             {
                 if (ProductDetails != null)
                 {
@@ -1516,7 +1516,7 @@ namespace GmailMigrator {
                     }
                 }
             }
-            private void lnkWebsite_LinkClicked(object o, LinkLabelLinkClickedEventArgs ah)
+            private void lnkWebsite_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
             {
                 System.Diagnostics.Process.Start("https://www.vendor.example");
             }
