@@ -30,7 +30,7 @@ namespace GmailMigrator {
             string username = "";
             string password = "";
             string authentication = "";
-            string IP = "";
+            string host = "";
             string port = "100";
             bool validServer=false;
 
@@ -48,7 +48,7 @@ namespace GmailMigrator {
             bool success = false;
             bool StopWorker = false;
 
-            string mailBoxConnectCheck = "Inbox";
+            string inboxName = "Inbox";
             string productInfoFile = "product.xml";
             string registryPath = @"Software\Vendor\MailMigrator";
             string RegKey="";
@@ -78,10 +78,10 @@ namespace GmailMigrator {
 
                 System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
 
-                Run();
+                RegisterCertificateValidation();
             }
 
-            public void Run()
+            public void RegisterCertificateValidation()
             {
                 System.Net.ServicePointManager.ServerCertificateValidationCallback =
                     (RemoteCertificateValidationCallback)System.Delegate.Combine(System.Net.ServicePointManager.ServerCertificateValidationCallback, new RemoteCertificateValidationCallback(ValidateServerCertificate));
@@ -551,16 +551,16 @@ namespace GmailMigrator {
                 username = Username;
                 password = Password;
                 authentication = secure;
-                IP = Server;
+                host = Server;
                 port = Port;
                 validServer = false;
 
                 errMessage = "";
 
-                System.Threading.Thread proInfo = new System.Threading.Thread(new System.Threading.ThreadStart(ConnectServerThread));
-                proInfo.Start();
+                System.Threading.Thread connectThread = new System.Threading.Thread(new System.Threading.ThreadStart(ConnectServerThread));
+                connectThread.Start();
 
-                while (proInfo.IsAlive)
+                while (connectThread.IsAlive)
                 {
                     System.Windows.Forms.Application.DoEvents();
                     System.Threading.Thread.Sleep(100);
@@ -574,7 +574,7 @@ namespace GmailMigrator {
                 try
                 {
                     imapClient = null;
-                    validServer = true_ConnectServer(username, password, IP, authentication, port);
+                    validServer = ConnectImapClient(username, password, host, authentication, port);
                 }
                 catch
                 {
@@ -585,7 +585,7 @@ namespace GmailMigrator {
 
 
 
-            private bool true_ConnectServer(string username, string password, string server, string secure, string port)
+            private bool ConnectImapClient(string username, string password, string server, string secure, string port)
             {
                 validServer = false;
 
@@ -642,11 +642,11 @@ namespace GmailMigrator {
                         {
                             if (imapFolders.Count > 0)
                             {
-                                foreach (ImapFolderInfo sa in imapFolders)
+                                foreach (ImapFolderInfo folder in imapFolders)
                                 {
-                                    if (sa.Name.ToLower() == "inbox")
+                                    if (folder.Name.ToLower() == "inbox")
                                     {
-                                        mailBoxConnectCheck = sa.Name;
+                                        inboxName = folder.Name;
                                     }
 
 
@@ -723,17 +723,17 @@ namespace GmailMigrator {
                         }
                     }
 
-                    if (IP == "imap.gmail.com")
+                    if (host == "imap.gmail.com")
                     {
                         TargetFolderName = TargetFolderName.Replace("/", "\\");
                     }
-                    else if (IP == "imap-mail.outlook.com")
+                    else if (host == "imap-mail.outlook.com")
                     {
                         TargetFolderName = TargetFolderName.Replace("/", "\\");
                     }
                     else
                     {
-                        TargetFolderName = mailBoxConnectCheck + "/" + TargetFolderName.Replace("/", "/");
+                        TargetFolderName = inboxName + "/" + TargetFolderName.Replace("/", "/");
                     }
 
                     if (imapClient.ExistFolder(TargetFolderName))
@@ -763,11 +763,11 @@ namespace GmailMigrator {
 
                     if (TargetFolder == null && imapFolders != null)
                     {
-                        foreach (ImapFolderInfo sa in imapFolders)
+                        foreach (ImapFolderInfo folder in imapFolders)
                         {
-                            if (sa.Name == "Inbox")
+                            if (folder.Name == "Inbox")
                             {
-                                TargetFolder = sa;
+                                TargetFolder = folder;
                                 break;
                             }
                         }
@@ -779,11 +779,11 @@ namespace GmailMigrator {
 
                     if (imapFolders != null)
                     {
-                        foreach (ImapFolderInfo sa in imapFolders)
+                        foreach (ImapFolderInfo folder in imapFolders)
                         {
-                            if (sa.Name == "Inbox")
+                            if (folder.Name == "Inbox")
                             {
-                                TargetFolder = sa;
+                                TargetFolder = folder;
                                 break;
                             }
                         }
