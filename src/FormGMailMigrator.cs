@@ -35,7 +35,7 @@ namespace GmailMigrator {
             bool validServer=false;
 
             PersonalStorage ost;
-            string ostFilePath = "";
+            string ostFileName = "";
             ImapFolderInfo TargetFolder;
             FolderInfo OseFolder;
 
@@ -344,7 +344,7 @@ namespace GmailMigrator {
             }
 
 
-            private void AddListRow(string F1, string F2, string F3)
+            private void AddListRow(string itemNo, string subject, string status)
             {
                 if (lvItems.InvokeRequired)
                 {
@@ -353,9 +353,9 @@ namespace GmailMigrator {
                         try
                         {
 
-                            ListViewItem item = new ListViewItem(F1, 0);
-                            item.SubItems.Add(F2.Replace("<Subject:", "").Replace(">", ""));
-                            item.SubItems.Add(F3);
+                            ListViewItem item = new ListViewItem(itemNo, 0);
+                            item.SubItems.Add(subject.Replace("<Subject:", "").Replace(">", ""));
+                            item.SubItems.Add(status);
                             if (lvItems.Items.Count % 2 == 0)
                             {
                                 item.Font = new Font(item.Font, item.Font.Style);
@@ -370,7 +370,7 @@ namespace GmailMigrator {
                             lblSuccessCount.Text = successCount.ToString();
                             lblFailCount.Text = failCount.ToString();
 
-                            progressBar.Value = int.Parse(F1);
+                            progressBar.Value = int.Parse(itemNo);
                         }
                         catch
                         {
@@ -382,9 +382,9 @@ namespace GmailMigrator {
                 {
                     try
                     {
-                        ListViewItem item = new ListViewItem(F1, 0);
-                        item.SubItems.Add(F2.Replace("<Subject:", "").Replace(">", ""));
-                        item.SubItems.Add(F3);
+                        ListViewItem item = new ListViewItem(itemNo, 0);
+                        item.SubItems.Add(subject.Replace("<Subject:", "").Replace(">", ""));
+                        item.SubItems.Add(status);
                         if (lvItems.Items.Count % 2 == 0)
                         {
                             item.Font = new Font(item.Font, item.Font.Style);
@@ -398,7 +398,7 @@ namespace GmailMigrator {
                         lblSuccessCount.Text = successCount.ToString();
                         lblFailCount.Text = failCount.ToString();
 
-                        progressBar.Value = int.Parse(F1);
+                        progressBar.Value = int.Parse(itemNo);
                     }
                     catch
                     {
@@ -897,22 +897,22 @@ namespace GmailMigrator {
             }
 
 
-            private void Connectn_db(string dbUidPwd)
+            private void ConnectDb(string fileName)
             {
                 try
                 {
                     #region Database File Creation
 			        try
 			        {
-			           if ((!chkRetryPreviousUploads.Checked) && File.Exists(dbUidPwd + "_Upload.db"))
+			           if ((!chkRetryPreviousUploads.Checked) && File.Exists(fileName + "_Upload.db"))
 			           {
-				            File.Delete(dbUidPwd + "_Upload.db");
+				            File.Delete(fileName + "_Upload.db");
 			           }
                     }
                     catch 
                     {
                     }
-                    sqlite_conn = new SQLiteConnection(@"Data Source=" + dbUidPwd + "_Upload.db;Pooling=true;FailIfMissing=false");
+                    sqlite_conn = new SQLiteConnection(@"Data Source=" + fileName + "_Upload.db;Pooling=true;FailIfMissing=false");
                     sqlite_conn.Open();
 
 			        #endregion
@@ -925,7 +925,7 @@ namespace GmailMigrator {
             }
 
 
-            private void DisconnectSQLite(System.Data.SQLite.SQLiteConnection conn, string sqlCmd)
+            private void ExecuteSQLiteCommand(System.Data.SQLite.SQLiteConnection conn, string sqlCmd)
             {
                 try
                 {
@@ -1121,7 +1121,7 @@ namespace GmailMigrator {
                     }
 
                     StopWorker = false;
-                    string hexId = ByteArrayToHexString(fol.EntryId);
+                    string folderHexId = ByteArrayToHexString(fol.EntryId);
                     string folderPath = fol.RetrieveFullPath();
                     InsertFolderTable(replacePath(folderPath), "DO_NOT_PROCESS");
                     printMessageLabel("Upload started folder " + folderPath + "");
@@ -1140,7 +1140,7 @@ namespace GmailMigrator {
                     {
                         progressBar.Maximum = messages.Count;
                     }
-                    int count1 = 0;
+                    int itemNo = 0;
 
                     foreach (MessageInfo msginfo in messages)
                     {
@@ -1150,10 +1150,10 @@ namespace GmailMigrator {
                         }
                         try
                         {
-                            string hex_id = ByteArrayToHexString(msginfo.EntryId);
+                            string messageHexId = ByteArrayToHexString(msginfo.EntryId);
 
                             bool doUpload = false;
-                            if (!IsAlreadyUploaded(sqlite_conn, hex_id))
+                            if (!IsAlreadyUploaded(sqlite_conn, messageHexId))
                                 doUpload = true;
 
                             if (doUpload)
@@ -1173,14 +1173,14 @@ namespace GmailMigrator {
                                         if (!string.IsNullOrEmpty(msguniqueid))
                                         {
                                             successCount++;
-                                            AddListRow(count1.ToString(), message.Subject, "Success");
-                                            InsertMessageTable(ostFilePath, count1.ToString(), msguniqueid + "~~~" + message.Subject, replacePath(folderPath), "Success", hex_id, hexId);
+                                            AddListRow(itemNo.ToString(), message.Subject, "Success");
+                                            InsertMessageTable(ostFileName, itemNo.ToString(), msguniqueid + "~~~" + message.Subject, replacePath(folderPath), "Success", messageHexId, folderHexId);
                                         }
                                         else
                                         {
                                             failCount++;
-                                            AddListRow(count1.ToString(), message.Subject, "Failed");
-                                            InsertMessageTable(ostFilePath, count1.ToString(), msguniqueid + "~~~" + message.Subject, replacePath(folderPath), "Failed", hex_id, hexId);
+                                            AddListRow(itemNo.ToString(), message.Subject, "Failed");
+                                            InsertMessageTable(ostFileName, itemNo.ToString(), msguniqueid + "~~~" + message.Subject, replacePath(folderPath), "Failed", messageHexId, folderHexId);
                                         }
 
 
@@ -1190,14 +1190,14 @@ namespace GmailMigrator {
                                         if (!string.IsNullOrEmpty(msguniqueid))
                                         {
                                             successCount++;
-                                            AddListRow(count1.ToString(), message.MessageId, "Success");
-                                            InsertMessageTable(ostFilePath, count1.ToString(), msguniqueid + "~~~" + message.Subject, replacePath(folderPath), "Success", hex_id, hexId);
+                                            AddListRow(itemNo.ToString(), message.MessageId, "Success");
+                                            InsertMessageTable(ostFileName, itemNo.ToString(), msguniqueid + "~~~" + message.Subject, replacePath(folderPath), "Success", messageHexId, folderHexId);
                                         }
                                         else
                                         {
                                             failCount++;
-                                            AddListRow(count1.ToString(), message.MessageId, "Failed");
-                                            InsertMessageTable(ostFilePath, count1.ToString(), msguniqueid + "~~~" + message.MessageId, replacePath(folderPath), "Failed", hex_id, hexId);
+                                            AddListRow(itemNo.ToString(), message.MessageId, "Failed");
+                                            InsertMessageTable(ostFileName, itemNo.ToString(), msguniqueid + "~~~" + message.MessageId, replacePath(folderPath), "Failed", messageHexId, folderHexId);
                                         }
                                     }
 
@@ -1206,15 +1206,15 @@ namespace GmailMigrator {
                                 catch (Exception ex)
                                 {
                                     failCount++;
-                                    AddListRow(count1.ToString(), ex.Message, "Failed");
-                                    InsertMessageTable(ostFilePath, count1.ToString(), ex.Message, replacePath(folderPath), "Failed", hex_id, hexId);
+                                    AddListRow(itemNo.ToString(), ex.Message, "Failed");
+                                    InsertMessageTable(ostFileName, itemNo.ToString(), ex.Message, replacePath(folderPath), "Failed", messageHexId, folderHexId);
                                 }
 
                             }
                             else
-                                AddListRow(count1.ToString(), "Error", "Already uploaded!");
+                                AddListRow(itemNo.ToString(), "Error", "Already uploaded!");
 
-                            count1++;
+                            itemNo++;
                         }
                         catch
                         {
@@ -1251,7 +1251,7 @@ namespace GmailMigrator {
                     }
                     success = false;
 
-                    int mailSendRefersh = 0;
+                    int uploadCount = 0;
 
                     Aspose.Email.Common.Delegate.BeforeItemCallback callback = (x) =>
                     {
@@ -1259,15 +1259,15 @@ namespace GmailMigrator {
                         {
                             btnLoginClose.Invoke((MethodInvoker)delegate
                             {
-                                lblMessage.Text = " Current email upload count :" + mailSendRefersh.ToString();
+                                lblMessage.Text = " Current email upload count :" + uploadCount.ToString();
                             });
                         }
                         else
                         {
-                            lblMessage.Text = " Current email upload count :" + mailSendRefersh.ToString();
+                            lblMessage.Text = " Current email upload count :" + uploadCount.ToString();
                         }
 
-                        mailSendRefersh++;
+                        uploadCount++;
                     };
 
                     RestoreSettings rs = new Aspose.Email.Clients.Imap.RestoreSettings();
@@ -1276,9 +1276,9 @@ namespace GmailMigrator {
                     PersonalStorage pstFile = PersonalStorage.FromFile(SourceOSTPath);
                     try
                     {
-                        ostFilePath = Path.GetFileName(SourceOSTPath);
+                        ostFileName = Path.GetFileName(SourceOSTPath);
 
-                        Connectn_db(ostFilePath);
+                        ConnectDb(ostFileName);
 
                         folderInfoList = new List<FolderInfo>();
                         GetFolderList(pstFile.RootFolder);
@@ -1404,9 +1404,9 @@ namespace GmailMigrator {
                     grpUploadInfo.Enabled = true;
                     try
                     {
-                        BackgroundWorker worker1 = new BackgroundWorker();
-                        worker1.DoWork += new DoWorkEventHandler(UploadWorker_DoWork);
-                        worker1.RunWorkerAsync();
+                        BackgroundWorker uploadWorker = new BackgroundWorker();
+                        uploadWorker.DoWork += new DoWorkEventHandler(UploadWorker_DoWork);
+                        uploadWorker.RunWorkerAsync();
                     }
                     catch (Exception ex)
                     {
