@@ -83,8 +83,7 @@ namespace GmailMigrator {
 
             public void RegisterCertificateValidation()
             {
-                System.Net.ServicePointManager.ServerCertificateValidationCallback =
-                    (RemoteCertificateValidationCallback)System.Delegate.Combine(System.Net.ServicePointManager.ServerCertificateValidationCallback, new RemoteCertificateValidationCallback(ValidateServerCertificate));
+                System.Net.ServicePointManager.ServerCertificateValidationCallback += ValidateServerCertificate;
             }
 
 
@@ -715,9 +714,7 @@ namespace GmailMigrator {
 
                     if (TargetFolderName.Length > 2)
                     {
-                        string s1 = TargetFolderName.Substring(0, 1);
-
-                        if (s1 == "/")
+                        if (TargetFolderName.Substring(0, 1) == "/")
                         {
                             TargetFolderName = TargetFolderName.Substring(1);
                         }
@@ -733,7 +730,7 @@ namespace GmailMigrator {
                     }
                     else
                     {
-                        TargetFolderName = inboxName + "/" + TargetFolderName.Replace("/", "/");
+                        TargetFolderName = inboxName + "/" + TargetFolderName;
                     }
 
                     if (imapClient.ExistFolder(TargetFolderName))
@@ -1081,8 +1078,8 @@ namespace GmailMigrator {
 
                 foreach (Byte b in Bytes)
                 {
-                    Result.Append(HexAlphabet[(int)(b >> 4)]);
-                    Result.Append(HexAlphabet[(int)(b & 0xF)]);
+                    Result.Append(HexAlphabet[b >> 4]);
+                    Result.Append(HexAlphabet[b & 0xF]);
                 }
 
                 return Result.ToString();
@@ -1124,11 +1121,11 @@ namespace GmailMigrator {
                     string folderHexId = ByteArrayToHexString(fol.EntryId);
                     string folderPath = fol.RetrieveFullPath();
                     InsertFolderTable(replacePath(folderPath), "DO_NOT_PROCESS");
-                    printMessageLabel("Upload started folder " + folderPath + "");
+                    printMessageLabel("Upload started folder " + folderPath);
 
                     var messages = fol.GetContents();
 
-                    printMessageLabel("" + messages.Count + " items found folder in " + folderPath + "");
+                    printMessageLabel(messages.Count + " items found folder in " + folderPath);
                     if (btnLoginClose.InvokeRequired)
                     {
                         btnLoginClose.Invoke((MethodInvoker)delegate
@@ -1152,11 +1149,7 @@ namespace GmailMigrator {
                         {
                             string messageHexId = ByteArrayToHexString(msginfo.EntryId);
 
-                            bool doUpload = false;
                             if (!IsAlreadyUploaded(sqlite_conn, messageHexId))
-                                doUpload = true;
-
-                            if (doUpload)
                             {
                                 MailMessage message = null;
 
@@ -1415,7 +1408,7 @@ namespace GmailMigrator {
                 else
                 {
                     lblConnection.Text = "..connected";
-                    MessageBox.Show(@"Unable to connect..." + errMessage + @"", caption);
+                    MessageBox.Show(@"Unable to connect..." + errMessage, caption);
                 }
             }
             private void UploadFile(string tag, MapiMessage message)
@@ -1473,8 +1466,7 @@ namespace GmailMigrator {
                 OpenFileDialog ofd = new OpenFileDialog();
                 ofd.Filter = ".ost files (*.ost)|*.ost|.pst files (*.pst)|*.pst|All files (*.*)|*.*";
                 ofd.Title = "Select OST files which you want to Upload..!!";
-                DialogResult diagResult = ofd.ShowDialog();
-                if (diagResult == DialogResult.OK)
+                if (ofd.ShowDialog() == DialogResult.OK)
                 {
                     this.SourceOSTPath = ofd.FileName;
                     txtSourcePath.Text = this.SourceOSTPath;
